@@ -62,24 +62,28 @@ namespace Diagrammer_Demos
             this.packageToolStripMenuItem.Name = "packageToolStripMenuItem";
             this.packageToolStripMenuItem.Size = new System.Drawing.Size(138, 22);
             this.packageToolStripMenuItem.Text = "package";
+            this.packageToolStripMenuItem.Click += new System.EventHandler(this.packageToolStripMenuItem_Click);
             // 
             // aggregationToolStripMenuItem
             // 
             this.aggregationToolStripMenuItem.Name = "aggregationToolStripMenuItem";
             this.aggregationToolStripMenuItem.Size = new System.Drawing.Size(138, 22);
             this.aggregationToolStripMenuItem.Text = "aggregation";
+            this.aggregationToolStripMenuItem.Click += new System.EventHandler(this.aggregationToolStripMenuItem_Click);
             // 
             // inheritanceToolStripMenuItem
             // 
             this.inheritanceToolStripMenuItem.Name = "inheritanceToolStripMenuItem";
             this.inheritanceToolStripMenuItem.Size = new System.Drawing.Size(138, 22);
             this.inheritanceToolStripMenuItem.Text = "inheritance";
+            this.inheritanceToolStripMenuItem.Click += new System.EventHandler(this.inheritanceToolStripMenuItem_Click);
             // 
             // usingToolStripMenuItem
             // 
             this.usingToolStripMenuItem.Name = "usingToolStripMenuItem";
             this.usingToolStripMenuItem.Size = new System.Drawing.Size(138, 22);
             this.usingToolStripMenuItem.Text = "using";
+            this.usingToolStripMenuItem.Click += new System.EventHandler(this.usingToolStripMenuItem_Click);
             // 
             // panel1
             // 

@@ -89,6 +89,33 @@ namespace Diagrammer_Demos
             panel1.Invalidate();
         }
 
+        private void packageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            addSymbol(Symbol_Type.package_sym, "new package");
+        }
+
+        private void aggregationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            addSymbol(Symbol_Type.aggregate_sym, "new aggregation");
+        }
+
+        private void inheritanceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            addSymbol(Symbol_Type.inherit_sym, "new inheritance");
+        }
+
+        private void usingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            addSymbol(Symbol_Type.use_sym, "new using");
+        }
+
+        // build/add a new symbol of the given type at the last mouse position, then update
+        private void addSymbol(Symbol_Type type, string sname)
+        {
+            diag.addSymbol(Symbol.buildSymbol(contxt, type, sname, mousePosition));
+            panel1.Invalidate();
+        }
+
 
 
         private void panel1_MouseMove(object sender, MouseEventArgs e)

@@ -41,14 +41,29 @@ namespace Diagrammer_Demos
             raise("OnMouseMove", MouseButtons.None, x, y);
         }
 
+        Bitmap paint()
+        {
+            Bitmap bmp = new Bitmap(panel.Width, panel.Height);
+            panel.DrawToBitmap(bmp, new Rectangle(0, 0, panel.Width, panel.Height));
+            return bmp;
+        }
+
         // true where the pen's colour is painted at (x,y)
         bool penAt(int x, int y)
         {
-            using(Bitmap bmp = new Bitmap(panel.Width, panel.Height))
-            {
-                panel.DrawToBitmap(bmp, new Rectangle(0, 0, panel.Width, panel.Height));
+            using(Bitmap bmp = paint())
                 return bmp.GetPixel(x, y).ToArgb() == Color.DarkGreen.ToArgb();
-            }
+        }
+
+        // true where green text is painted in the 40 by 15 area just inside (x,y) plus padding
+        bool textAt(int x, int y)
+        {
+            using(Bitmap bmp = paint())
+                for(int i = x + 10; i < x + 50; i++)
+                    for(int j = y + 10; j < y + 25; j++)
+                        if(bmp.GetPixel(i, j).G > bmp.GetPixel(i, j).R + 50)
+                            return true;
+            return false;
         }
 
         // grabber of the first box, at (20,20): the centre of the measured name plus padding
@@ -106,6 +121,22 @@ namespace Diagrammer_Demos
 
             Assert.True(penAt(400, 250));
             Assert.False(penAt(396, 246));
+        }
+
+        [Fact]
+        public void ContextMenuOtherItemsAddNamedSymbolAtPointer()
+        {
+            string[] items = { "package", "aggregation", "inheritance", "using" };
+            for(int i = 0; i < items.Length; i++)
+            {
+                int y = 50 * i + 150;
+                move(50, y);
+                Assert.False(textAt(50, y));
+
+                panel.ContextMenuStrip.Items[items[i] + "ToolStripMenuItem"].PerformClick();
+
+                Assert.True(textAt(50, y), items[i]);
+            }
         }
     }
 }
