@@ -76,17 +76,7 @@ namespace Diagrammer_Demos
 
         private void classToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // build/add a new symbol at last mouse click position
-            string sname = "new class";
-
-            // Uses the position from the last MouseMove in panel coordinates, which is where the
-            // pointer was when the right-click opened the menu.
-            Symbol sym = Symbol.buildSymbol(contxt, Symbol_Type.class_sym, sname, mousePosition);
-
-            diag.addSymbol(sym);
-
-            // update
-            panel1.Invalidate();
+            addSymbol(Symbol_Type.class_sym, "new class");
         }
 
         private void packageToolStripMenuItem_Click(object sender, EventArgs e)
@@ -109,10 +99,16 @@ namespace Diagrammer_Demos
             addSymbol(Symbol_Type.use_sym, "new using");
         }
 
-        // build/add a new symbol of the given type at the last mouse position, then update
+        // build/add a new symbol at last mouse click position
         private void addSymbol(Symbol_Type type, string sname)
         {
-            diag.addSymbol(Symbol.buildSymbol(contxt, type, sname, mousePosition));
+            // Uses the position from the last MouseMove in panel coordinates, which is where the
+            // pointer was when the right-click opened the menu.
+            Symbol sym = Symbol.buildSymbol(contxt, type, sname, mousePosition);
+
+            diag.addSymbol(sym);
+
+            // update
             panel1.Invalidate();
         }
 
