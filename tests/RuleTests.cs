@@ -62,7 +62,7 @@ namespace Diagrammer_Demos
         {
             Diagram diag = new Diagram();
             Symbol first = Symbol.buildSymbol(contxt, Symbol_Type.class_sym, "first", new Point(20, 20));
-            Symbol second = Symbol.buildSymbol(contxt, Symbol_Type.class_sym, "first", new Point(22, 22));
+            Symbol second = Symbol.buildSymbol(contxt, Symbol_Type.class_sym, "second", new Point(22, 22));
             diag.addSymbol(first);
             diag.addSymbol(second);
             Point g = new Point(21 + first.grabber.X, 21 + first.grabber.Y);
