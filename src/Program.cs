@@ -158,10 +158,10 @@ namespace Diagrammer_Demos
         /// </summary>
         public bool inCaptureRange(Point mouse)
         {
-            int v1 = Math.Abs(mouse.X - position.X - grabber.X) +
+            int distance = Math.Abs(mouse.X - position.X - grabber.X) +
                 Math.Abs(mouse.Y - position.Y - grabber.Y);
 
-            return(v1 < 20);
+            return(distance < 20);
         }
 
         /// <summary>
